@@ -4,6 +4,24 @@ using UnityEngine;
 [Serializable]
 public partial class EnemyShoot : MonoBehaviour
 {
+    public Transform enemy;
+
+    public Transform Player;
+
+    public Transform SpawnPoint;
+
+    public Rigidbody Bullet;
+
+    public Vector3 Distance;
+
+    public float DistanceFrom;
+
+    public float fireRate;
+
+    public float nextFire;
+
+    public bool IsAttacking;
+
     public EnemyShoot()
     {
         fireRate = 0.5f;

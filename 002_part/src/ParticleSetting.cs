@@ -11,6 +11,14 @@ public partial class ParticleSetting : MonoBehaviour
     /// </summary>
     public int LifeTime;
 
+    public Vector3 PositionOffset;
+
+    public bool RandomRotation;
+
+    public GameObject SpawnEnd;
+
+    public float timetemp;
+
     public ParticleSetting()
     {
         // Added per second, so the default dims a light from intensity 2 to 0 over 4 seconds.
