@@ -51,7 +51,7 @@ public partial class EnemyShoot : MonoBehaviour
             enemy.LookAt(Player);
             if (!(Time.time <= nextFire))
             {
-                nextFire = (int)(Time.time + fireRate);
+                nextFire = Time.time + fireRate;
                 var rigidbody = (Rigidbody)Instantiate(Bullet, SpawnPoint.position, SpawnPoint.rotation);
                 rigidbody.AddForce(SpawnPoint.forward * (float)2000);
             }
