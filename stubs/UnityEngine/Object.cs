@@ -100,7 +100,7 @@ namespace UnityEngine
         /// </summary>
         public void SendMessage(string methodName, object value)
         {
-            foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>().ToArray())
+            foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>())
                 Engine.Call(behaviour, methodName, value);
         }
     }
