@@ -102,6 +102,18 @@ public class GameTests
         Assert.False(human.enabled);
     }
 
+    [Fact]
+    public void BulletHitWithNoEnemyTaggedSwitchesNothingOn()
+    {
+        PlayerPrefs.SetInt("Level", 1);
+        EnemyAI human = Enemy("Level_2", "Human_1", new Vector3(30, 0, 0));
+        human.gameObject.tag = "Untagged";
+
+        Hit("Bullet");
+
+        Assert.False(human.enabled);
+    }
+
     [Theory]
     [InlineData(0, "Level_1", new[] { "Human" })]
     [InlineData(4, "Level_5", new[] { "Human_1", "Human_2", "Human_3" })]

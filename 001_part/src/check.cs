@@ -46,7 +46,7 @@ public class check : MonoBehaviour
                 {
                     if(GameObject.FindWithTag("Enemy")==null)
                     {
-                        GameObject.FindWithTag("Enemy").GetComponent<EnemyAI>().enabled = true;
+                        GameObject.FindWithTag("Enemy")?.GetComponent<EnemyAI>().enabled = true;
                     }
                     else if(GameObject.FindWithTag("Enemy") != null)
                     {
@@ -66,7 +66,7 @@ public class check : MonoBehaviour
                 {
                     if (GameObject.FindWithTag("Enemy") == null)
                     {
-                        GameObject.FindWithTag("Enemy").GetComponent<EnemyAI>().enabled = true;
+                        GameObject.FindWithTag("Enemy")?.GetComponent<EnemyAI>().enabled = true;
                       
                     }
                     else if (GameObject.FindWithTag("Enemy") != null)
@@ -84,7 +84,7 @@ public class check : MonoBehaviour
                 {
                     if (GameObject.FindWithTag("Enemy") == null)
                     {
-                        GameObject.FindWithTag("Enemy").GetComponent<EnemyAI>().enabled = true;
+                        GameObject.FindWithTag("Enemy")?.GetComponent<EnemyAI>().enabled = true;
                     }
                     else if (GameObject.FindWithTag("Enemy") != null)
                     {
@@ -108,7 +108,7 @@ public class check : MonoBehaviour
                 {
                     if (GameObject.FindWithTag("Enemy") == null)
                     {
-                        GameObject.FindWithTag("Enemy").GetComponent<EnemyAI>().enabled = true;
+                        GameObject.FindWithTag("Enemy")?.GetComponent<EnemyAI>().enabled = true;
                     }
                     else if (GameObject.FindWithTag("Enemy") != null)
                     {
@@ -127,7 +127,7 @@ public class check : MonoBehaviour
                 {
                     if (GameObject.FindWithTag("Enemy") == null)
                     {
-                        GameObject.FindWithTag("Enemy").GetComponent<EnemyAI>().enabled = true;
+                        GameObject.FindWithTag("Enemy")?.GetComponent<EnemyAI>().enabled = true;
                     }
                     else if (GameObject.FindWithTag("Enemy") != null)
                     {
@@ -144,7 +144,7 @@ public class check : MonoBehaviour
                 {
                     if (GameObject.FindWithTag("Enemy") == null)
                     {
-                        GameObject.FindWithTag("Enemy").GetComponent<EnemyAI>().enabled = true;
+                        GameObject.FindWithTag("Enemy")?.GetComponent<EnemyAI>().enabled = true;
                     }
                     else if (GameObject.FindWithTag("Enemy") != null)
                     {
@@ -164,7 +164,7 @@ public class check : MonoBehaviour
                 {
                     if (GameObject.FindWithTag("Enemy") == null)
                     {
-                        GameObject.FindWithTag("Enemy").GetComponent<EnemyAI>().enabled = true;
+                        GameObject.FindWithTag("Enemy")?.GetComponent<EnemyAI>().enabled = true;
                     }
                     else if (GameObject.FindWithTag("Enemy") != null)
                     {
@@ -183,7 +183,7 @@ public class check : MonoBehaviour
                 {
                     if (GameObject.FindWithTag("Enemy") == null)
                     {
-                        GameObject.FindWithTag("Enemy").GetComponent<EnemyAI>().enabled = true;
+                        GameObject.FindWithTag("Enemy")?.GetComponent<EnemyAI>().enabled = true;
                     }
                     else if (GameObject.FindWithTag("Enemy") != null)
                     {
@@ -202,7 +202,7 @@ public class check : MonoBehaviour
                 {
                     if (GameObject.FindWithTag("Enemy") == null)
                     {
-                        GameObject.FindWithTag("Enemy").GetComponent<EnemyAI>().enabled = true;
+                        GameObject.FindWithTag("Enemy")?.GetComponent<EnemyAI>().enabled = true;
                     }
                     else if (GameObject.FindWithTag("Enemy") != null)
                     {
