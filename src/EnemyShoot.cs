@@ -36,7 +36,7 @@ public partial class EnemyShoot : MonoBehaviour
         // Height is ignored, so range is measured on the ground plane only.
         Distance.y = 0;
         DistanceFrom = Distance.magnitude;
-        Distance /= (DistanceFrom);
+        Distance /= DistanceFrom;
         // Targets strictly closer than 50 units trigger attacks.
         if (!(DistanceFrom >= 50))
             IsAttacking = true;
@@ -52,8 +52,8 @@ public partial class EnemyShoot : MonoBehaviour
             if (!(Time.time <= nextFire))
             {
                 nextFire = Time.time + fireRate;
-                var rigidbody = (Rigidbody)Instantiate(Bullet, SpawnPoint.position, SpawnPoint.rotation);
-                rigidbody.AddForce(SpawnPoint.forward * (float)2000);
+                var rigidbody = Instantiate(Bullet, SpawnPoint.position, SpawnPoint.rotation);
+                rigidbody.AddForce(SpawnPoint.forward * 2000);
             }
         }
     }

@@ -40,6 +40,11 @@ namespace UnityEngine
             return copy.components.First(c => c.GetType() == original.GetType());
         }
 
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+        {
+            return (T)Instantiate((Object)original, position, rotation);
+        }
+
         /// <summary>
         /// The object is removed at the end of the frame.
         /// </summary>
