@@ -32,17 +32,14 @@ public partial class ParticleSetting : MonoBehaviour
         gameObject.transform.position += PositionOffset;
         if (RandomRotation)
         {
-            float x = UnityEngine.Random.rotation.x;
             Quaternion rotation = gameObject.transform.rotation;
-            rotation.x = x;
+            rotation.x = UnityEngine.Random.rotation.x;
             gameObject.transform.rotation = rotation;
-            float y = UnityEngine.Random.rotation.y;
             Quaternion rotation2 = gameObject.transform.rotation;
-            rotation2.y = y;
+            rotation2.y = UnityEngine.Random.rotation.y;
             gameObject.transform.rotation = rotation2;
-            float z = UnityEngine.Random.rotation.z;
             Quaternion rotation3 = gameObject.transform.rotation;
-            rotation3.z = z;
+            rotation3.z = UnityEngine.Random.rotation.z;
             gameObject.transform.rotation = rotation3;
         }
     }
@@ -53,16 +50,16 @@ public partial class ParticleSetting : MonoBehaviour
         // after expiry.
         if (!(Time.time <= timetemp + LifeTime))
         {
-            if ((bool)SpawnEnd)
+            if (SpawnEnd)
             {
-                var gameObject1 = (GameObject)UnityEngine.Object.Instantiate(SpawnEnd, transform.position, transform.rotation);
+                Instantiate(SpawnEnd, transform.position, transform.rotation);
             }
 
-            UnityEngine.Object.Destroy(gameObject);
+            Destroy(gameObject);
         }
 
         // Objects without a Light only age out; no dimming is applied.
-        if ((bool)gameObject.GetComponent<Light>())
+        if (gameObject.GetComponent<Light>())
             GetComponent<Light>().intensity = GetComponent<Light>().intensity + LightIntensityMult * Time.deltaTime;
     }
 
