@@ -19,9 +19,9 @@ namespace UnityEngine
         /// Copies a GameObject with its components into the scene; for a component, copies its
         /// GameObject and returns the copy's component of the same type.
         /// </summary>
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            GameObject source = original as GameObject ?? ((Component)original).gameObject;
+            GameObject source = original as GameObject ?? (original as Component).gameObject;
             var copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
             copy.components.Clear();
             foreach (Component component in source.components)
@@ -36,13 +36,8 @@ namespace UnityEngine
             copy.transform.position = position;
             copy.transform.rotation = rotation;
             if (original is GameObject)
-                return copy;
-            return copy.components.First(c => c.GetType() == original.GetType());
-        }
-
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            return (T)Instantiate((Object)original, position, rotation);
+                return copy as T;
+            return copy.components.First(c => c.GetType() == original.GetType()) as T;
         }
 
         /// <summary>
